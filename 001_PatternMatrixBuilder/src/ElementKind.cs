@@ -1,0 +1,64 @@
+public partial class StackMachine {
+  private sealed partial class ByteStore {
+    public uint ReadUInt32() {
+      uint result;
+      byte first = buffer[_resolveDepth];
+      if ((first & 0x80) == 0) {
+        result = (uint)(buffer[_resolveDepth] & 0x7F);
+        _resolveDepth += 1;
+      } else if ((first & 0x40) == 0) {
+        result = (uint)(((buffer[_resolveDepth] & 0x3F) << 8) + buffer[_resolveDepth + 1]);
+        _resolveDepth += 2;
+      } else {
+        result = ((uint)(buffer[_resolveDepth] & 0x1F) << 24) + ((uint)buffer[_resolveDepth + 1] << 16) + ((uint)buffer[_resolveDepth + 2] << 8) + buffer[_resolveDepth + 3];
+        _resolveDepth += 4;
+      }
+      return result;
+    }
+
+    public byte ReadByte() {
+      byte[] data = buffer;
+      int position = _resolveDepth;
+      _resolveDepth = position + 1;
+      return data[position];
+    }
+
+    internal enum ElementKind {
+      Code31 = 31,
+      Code69 = 69,
+      Code32 = 32,
+      Code25 = 25,
+      Code2 = 2,
+      Code12 = 12,
+      Code15 = 15,
+      Code30 = 30,
+      Code23 = 23,
+      Code18 = 18,
+      Code29 = 29,
+      Code8 = 8,
+      Code14 = 14,
+      Code13 = 13,
+      Code19 = 19,
+      Code5 = 5,
+      Code9 = 9,
+      Code65 = 65,
+      Code11 = 11,
+      Code4 = 4,
+      Code1 = 1,
+      Code28 = 28,
+      Code17 = 17,
+      Code16 = 16,
+      Code20 = 20,
+      Code10 = 10,
+      Code26 = 26,
+      Code24 = 24,
+      Code22 = 22,
+      Code3 = 3,
+      Code0 = 0,
+      Code6 = 6,
+      Code27 = 27,
+      Code21 = 21,
+      Code7 = 7,
+    }
+  }
+}

@@ -1,0 +1,15 @@
+public partial class StackMachine {
+    private StackMachine.ValueReader reader;
+    private StackMachine.ValueWriter writer;
+    private void WriteNode() {
+        StackMachine.ValueHandle divisor = writer.Pop();
+        StackMachine.ValueHandle dividend = writer.Pop();
+        writer.Push(StackMachine.Combiner.Divide(dividend, divisor));
+    }
+    private void WriteStreamTail() {
+        byte value = reader.ReadHashedByte();
+        writer.Push(new StackMachine.ByteValue(value));
+        int operand = reader.ReadTransformedInt();
+        new StackMachine.IntValue(operand);
+    }
+}
