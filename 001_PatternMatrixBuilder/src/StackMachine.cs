@@ -10,6 +10,6 @@ public partial class StackMachine {
         byte value = reader.ReadHashedByte();
         writer.Push(new StackMachine.ByteValue(value));
         int operand = reader.ReadTransformedInt();
-        new StackMachine.IntValue(operand);
+        writer.Push(new StackMachine.IntValue(operand));
     }
 }
