@@ -17,10 +17,7 @@ public partial class StackMachine {
     }
 
     public byte ReadByte() {
-      byte[] data = buffer;
-      int position = _resolveDepth;
-      _resolveDepth = position + 1;
-      return data[position];
+      return buffer[_resolveDepth++];
     }
 
     internal enum ElementKind {

@@ -1,8 +1,8 @@
 public partial class InstructionEmitter {
     private void EmitHandleWithByte() {
-        InstructionEmitter.Operand @as;
-        short @do = source.ReadInt16();
-        @as = valueStack.bhr(@do);
-        valueStack.InsertItem(@as.Copy());
+        InstructionEmitter.Operand value;
+        short index = source.ReadInt16();
+        value = valueStack.GetAt(index);
+        valueStack.InsertItem(value.Copy());
     }
 }

@@ -1,16 +1,15 @@
 public partial class StackMachine {
 	private void EmitBitwiseNot() {
-		var @in = writer.Pop();
-		var @is = ~writer.Pop().GetUInt();
-		var @on = ~@in.GetUInt();
+		var top = writer.Pop();
+		var first = ~writer.Pop().GetUInt();
+		var second = ~top.GetUInt();
 
-		writer.Push(new IntValue((int)(@is | @on)));
-		var @void = reader.ReadPackedShort();
-		var @and = writer.GetAt(@void);
-		var @as = @and.Clone();
-		var @or = @as;
-		var @goto = ~writer.Pop().GetUInt();
-		var @char = ~@or.GetUInt();
-		writer.Push(new IntValue((int)(@goto & @char)));
+		writer.Push(new IntValue((int)(first | second)));
+		var index = reader.ReadPackedShort();
+		var local = writer.GetAt(index);
+		var copy = local.Clone();
+		var left = ~writer.Pop().GetUInt();
+		var right = ~copy.GetUInt();
+		writer.Push(new IntValue((int)(left & right)));
 	}
 }

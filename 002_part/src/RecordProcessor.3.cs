@@ -1,47 +1,39 @@
 public partial class RecordProcessor
 {
-	// Methods
 	private void SendByte()
 	{
-		var num = this.reader.ReadMixedByte();
-		checked
-		{
-			var p = new ByteValue(num);
-			this.channel.Push(p);
-		}
+		var value = reader.ReadMixedByte();
+		channel.Push(new ByteValue(value));
 	}
 
 	private void SumPairs()
 	{
-		int num2;
-		short num;
-		short num5 = default(short);
+		int value;
+		short seed;
+		short bound = default(short);
 		do
 		{
-			num2 = this.reader.ReadInt323();
-			num = 25;
-			if (num != 0)
+			value = reader.ReadInt323();
+			seed = 25;
+			if (seed != 0)
 			{
-				num5 = (short)(717195311 ^ num);
+				bound = (short)(717195311 ^ seed);
 			}
-			var expr_22 = new IntValue(num2);
-			num = (short)(-1098216907 - num);
-			var expr_3F = expr_22;
-			var num3 = channel.RemoveLast().GetUInt32();
-			var num4 = expr_3F.GetUInt32();
-			var p = new IntValue((int)(num3 + num4));
-			channel.Push(p);
-			num2 = reader.ReadInt323();
-			num = (short)(0 | num);
+			var operand = new IntValue(value);
+			seed = (short)(-1098216907 - seed);
+			var left = channel.RemoveLast().GetUInt32();
+			var right = operand.GetUInt32();
+			channel.Push(new IntValue((int)(left + right)));
+			value = reader.ReadInt323();
+			seed = (short)(0 | seed);
 		}
-		while ((uint)((num ^ 831931169) % (byte)num) <= (uint)((num >> (int)((uint)num % 1619007616u)) + num5));
-		var p2 = new IntValue(num2);
-		channel.Push(p2);
+		while ((uint)((seed ^ 831931169) % (byte)seed) <= (uint)((seed >> (int)((uint)seed % 1619007616u)) + bound));
+		channel.Push(new IntValue(value));
 	}
 
 	private void SendResult()
 	{
-		var num2 = this.channel.Peek();
-		this.channel.Push(num2.Clone());
+		var top = channel.Peek();
+		channel.Push(top.Clone());
 	}
 }
