@@ -2,22 +2,22 @@ public partial class StackMachine {
   private sealed partial class ByteStore {
     public uint ReadUInt32() {
       uint result;
-      byte first = buffer[_resolveDepth];
+      byte first = buffer[_position];
       if ((first & 0x80) == 0) {
-        result = (uint)(buffer[_resolveDepth] & 0x7F);
-        _resolveDepth += 1;
+        result = (uint)(buffer[_position] & 0x7F);
+        _position += 1;
       } else if ((first & 0x40) == 0) {
-        result = (uint)(((buffer[_resolveDepth] & 0x3F) << 8) + buffer[_resolveDepth + 1]);
-        _resolveDepth += 2;
+        result = (uint)(((buffer[_position] & 0x3F) << 8) + buffer[_position + 1]);
+        _position += 2;
       } else {
-        result = ((uint)(buffer[_resolveDepth] & 0x1F) << 24) + ((uint)buffer[_resolveDepth + 1] << 16) + ((uint)buffer[_resolveDepth + 2] << 8) + buffer[_resolveDepth + 3];
-        _resolveDepth += 4;
+        result = ((uint)(buffer[_position] & 0x1F) << 24) + ((uint)buffer[_position + 1] << 16) + ((uint)buffer[_position + 2] << 8) + buffer[_position + 3];
+        _position += 4;
       }
       return result;
     }
 
     public byte ReadByte() {
-      return buffer[_resolveDepth++];
+      return buffer[_position++];
     }
 
     internal enum ElementKind {

@@ -1,7 +1,7 @@
 public partial class InstructionEmitter {
     private sealed partial class ByteBlock {
         public byte ReadByte() {
-            return blockData[blockCount++];
+            return blockData[blockPosition++];
         }
     }
 }

@@ -107,7 +107,7 @@ public partial class RecordProcessor
 
     private sealed partial class BlobReader
     {
-        private int length;
+        private int position;
         private byte[] blob;
     }
 }

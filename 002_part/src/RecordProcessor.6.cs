@@ -164,31 +164,31 @@ public partial class RecordProcessor
 
         public uint ReadCompressedUInt()
         {
-            byte first = blob[length];
+            byte first = blob[position];
             if ((first & 0x80) == 0)
             {
-                length++;
+                position++;
                 return first;
             }
 
             if ((first & 0x40) == 0)
             {
-                uint shortValue = ((uint)(first & 0x3F) << 8) + blob[length + 1];
-                length += 2;
+                uint shortValue = ((uint)(first & 0x3F) << 8) + blob[position + 1];
+                position += 2;
                 return shortValue;
             }
 
             uint value = ((uint)(first & 0x1F) << 24)
-                + ((uint)blob[length + 1] << 16)
-                + ((uint)blob[length + 2] << 8)
-                + blob[length + 3];
-            length += 4;
+                + ((uint)blob[position + 1] << 16)
+                + ((uint)blob[position + 2] << 8)
+                + blob[position + 3];
+            position += 4;
             return value;
         }
 
         public byte ReadByte()
         {
-            return blob[length++];
+            return blob[position++];
         }
     }
 }
