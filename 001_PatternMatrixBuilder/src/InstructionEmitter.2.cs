@@ -29,7 +29,7 @@ public partial class InstructionEmitter {
 		bool outOfRange = !(value > -9.223372036854778e+18) || !(value < 9.223372036854776e+18);
 		valueStack.InsertItem(new InstructionEmitter.BoundPair(new InstructionEmitter.LongValue((long)converted), outOfRange ? unchecked((int)0xAA899CB2u) : 0));
 	}
-	private void EmitIntegerLoop() {
+	private void EmitIntValue() {
 		int value = source.ReadInt323();
 		valueStack.InsertItem(new InstructionEmitter.IntValue(value));
 	}

@@ -6,7 +6,7 @@ public partial class InstructionEmitter
         valueStack.InsertItem(new UShortValue((ushort)value));
     }
 
-    private void SendByteValue2()
+    private void SendByteValue()
     {
         byte value = source.ReadByte();
         valueStack.InsertItem(new ByteValue(value));

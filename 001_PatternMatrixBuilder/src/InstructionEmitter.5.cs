@@ -9,7 +9,7 @@ public partial class InstructionEmitter {
         int token = source.ReadInt32Tail();
         valueStack.InsertItem(new InstructionEmitter.ObjectValue(ResolveCachedMember(token)));
     }
-    private void EmitCombinedPair() {
+    private void EmitShiftRight() {
         InstructionEmitter.Operand right = valueStack.RemoveLast();
         InstructionEmitter.Operand left = valueStack.RemoveLast();
         valueStack.InsertItem(InstructionEmitter.ValueCombiner.ShiftRight(left, right));

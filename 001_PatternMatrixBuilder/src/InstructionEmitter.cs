@@ -1,5 +1,5 @@
 public partial class InstructionEmitter {
-    private void EmitHandleWithByte() {
+    private void EmitLoadAt() {
         InstructionEmitter.Operand value;
         short index = source.ReadInt16();
         value = valueStack.GetAt(index);

@@ -6,12 +6,12 @@ public partial class StackMachine {
 		writer.Push(StackMachine.Combiner.RouteFourth(second, first));
 	}
 
-	private void WriteByteValue5() {
+	private void WriteByteValue() {
 		byte value = reader.ReadTrailingByte();
 		writer.Push(new StackMachine.ByteValue(value));
 	}
 
-	private void WriteTypedItem() {
+	private void WriteStoreThenLoad() {
 		short index = reader.ReadInt164();
 		StackMachine.ValueHandle item = writer.Pop();
 		writer.SetAt(index, item);

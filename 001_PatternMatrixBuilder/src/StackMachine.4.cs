@@ -1,20 +1,20 @@
 public partial class StackMachine
 {
-	private void WritePair2()
+	private void WriteSelect()
 	{
 		ValueHandle right = writer.Pop();
 		ValueHandle left = writer.Pop();
 		writer.Push(Combiner.Select(left, right));
 	}
 
-	private void WriteCombined2()
+	private void WriteRemainder()
 	{
 		ValueHandle right = writer.Pop();
 		ValueHandle left = writer.Pop();
 		writer.Push(IntValue.RemainderInt32(left, right));
 	}
 
-	private void WriteHeader7()
+	private void WriteNandThenByte()
 	{
 		ValueHandle top = writer.Pop();
 		uint first = ~writer.Pop().GetUInt();

@@ -22,14 +22,14 @@ private void EmitIntegerPush()
 	channel.Push(new ObjectValue(
 	ResolveTokenValue(token)));
 }
-private void EmitIdentityOp()
+private void EmitRemainder()
 {
 	var first = channel.RemoveLast();
 	var second = channel.RemoveLast();
 	channel.Push(LongValue.
 	Remainder(second, first));
 }
-private void EmitStringLoad()
+private void EmitLoadLocal()
 {
 	short index = reader.ReadInt16();
 	var local = channel.GetElement(index);

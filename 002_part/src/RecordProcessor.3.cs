@@ -31,7 +31,7 @@ public partial class RecordProcessor
 		channel.Push(new IntValue(value));
 	}
 
-	private void SendResult()
+	private void SendDuplicate()
 	{
 		var top = channel.Peek();
 		channel.Push(top.Clone());

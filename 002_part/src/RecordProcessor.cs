@@ -3,20 +3,20 @@ public partial class RecordProcessor
     private RecordProcessor.ValueStack channel;
     private RecordProcessor.ValueReader reader;
 
-    private void WriteWordSample()
+    private void WriteWord()
     {
         short word = reader.ReadInt164();
         channel.Push(new RecordProcessor.ShortMessage((ushort)word));
     }
 
-    private void WriteCombinedPair()
+    private void WriteMinimum()
     {
         RecordProcessor.Operand first = channel.RemoveLast();
         RecordProcessor.Operand second = channel.RemoveLast();
         channel.Push(RecordProcessor.NumericValue.Minimum(second, first));
     }
 
-    private void WriteLongSample()
+    private void WriteShiftLeft()
     {
         RecordProcessor.Operand shift = channel.RemoveLast();
         long value = channel.RemoveLast().GetInt64();
