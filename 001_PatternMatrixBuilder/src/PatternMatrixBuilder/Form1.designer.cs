@@ -35,7 +35,7 @@ namespace PatternMatrixBuilder
             this.label1 = new System.Windows.Forms.Label();
             this.PatternEditor = new System.Windows.Forms.RichTextBox();
             this.SaveFileDialog = new System.Windows.Forms.SaveFileDialog();
-            this.SaveImageButton = new System.Windows.Forms.Button();
+            this.SavePatternButton = new System.Windows.Forms.Button();
             this.NewLineButton = new System.Windows.Forms.Button();
             this.NextPatternButton = new System.Windows.Forms.Button();
             this.ConvertToPattern = new System.Windows.Forms.Button();
@@ -99,16 +99,16 @@ namespace PatternMatrixBuilder
             // 
             this.SaveFileDialog.Filter = resources.GetString("SaveFileDialog.Filter");
             // 
-            // SaveImageButton
+            // SavePatternButton
             // 
-            this.SaveImageButton.Location = new System.Drawing.Point(400, 373);
-            this.SaveImageButton.Margin = new System.Windows.Forms.Padding(2);
-            this.SaveImageButton.Name = "SaveImageButton";
-            this.SaveImageButton.Size = new System.Drawing.Size(91, 27);
-            this.SaveImageButton.TabIndex = 4;
-            this.SaveImageButton.Text = "Save pattern";
-            this.SaveImageButton.UseVisualStyleBackColor = true;
-            this.SaveImageButton.Click += new System.EventHandler(this.SavePatternButton_Click);
+            this.SavePatternButton.Location = new System.Drawing.Point(400, 373);
+            this.SavePatternButton.Margin = new System.Windows.Forms.Padding(2);
+            this.SavePatternButton.Name = "SavePatternButton";
+            this.SavePatternButton.Size = new System.Drawing.Size(91, 27);
+            this.SavePatternButton.TabIndex = 4;
+            this.SavePatternButton.Text = "Save pattern";
+            this.SavePatternButton.UseVisualStyleBackColor = true;
+            this.SavePatternButton.Click += new System.EventHandler(this.SavePatternButton_Click);
             // 
             // NewLineButton
             // 
@@ -190,7 +190,7 @@ namespace PatternMatrixBuilder
             this.Controls.Add(this.ConvertToPattern);
             this.Controls.Add(this.NextPatternButton);
             this.Controls.Add(this.NewLineButton);
-            this.Controls.Add(this.SaveImageButton);
+            this.Controls.Add(this.SavePatternButton);
             this.Controls.Add(this.PatternEditor);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.LoadedImage);
@@ -214,7 +214,7 @@ namespace PatternMatrixBuilder
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.RichTextBox PatternEditor;
         private System.Windows.Forms.SaveFileDialog SaveFileDialog;
-        private System.Windows.Forms.Button SaveImageButton;
+        private System.Windows.Forms.Button SavePatternButton;
         private System.Windows.Forms.Button NewLineButton;
         private System.Windows.Forms.Button NextPatternButton;
         private System.Windows.Forms.Button ConvertToPattern;

@@ -165,7 +165,7 @@ namespace PatternMatrixBuilder.Tests
             Find<RichTextBox>("PatternEditor").Text = "Pattern \n10";
 
             AnswerDialog(path);
-            Find<Button>("SaveImageButton").PerformClick();
+            Find<Button>("SavePatternButton").PerformClick();
 
             Assert.Equal("Pattern \n10", File.ReadAllText(path));
         }
