@@ -40,8 +40,8 @@ namespace PatternMatrixBuilder
                 Point cpos = LoadedImage.PointToClient(mpos);
                 Bitmap bitmap = (Bitmap)LoadedImage.Image;
 
-                float x = (float)cpos.X / (float)LoadedImage.Width * (float)bitmap.Width;
-                float y = (float)cpos.Y / (float)LoadedImage.Height * (float)bitmap.Height;
+                float x = (float)cpos.X / LoadedImage.Width * bitmap.Width;
+                float y = (float)cpos.Y / LoadedImage.Height * bitmap.Height;
                 CoordinateXBox.Text = x.ToString();
                 CoordinateYBox.Text = y.ToString();
                 ColorMouse(cpos);
@@ -93,8 +93,8 @@ namespace PatternMatrixBuilder
             Point cpos = LoadedImage.PointToClient(mpos);
             Bitmap bitmap = (Bitmap)LoadedImage.Image;
 
-            int x = (int)((float)cpos.X / (float)LoadedImage.Width * (float)bitmap.Width);
-            int y = (int)((float)cpos.Y / (float)LoadedImage.Height * (float)bitmap.Height);
+            int x = (int)((float)cpos.X / LoadedImage.Width * bitmap.Width);
+            int y = (int)((float)cpos.Y / LoadedImage.Height * bitmap.Height);
             var pixelColour = bitmap.GetPixel(x, y);
 
             if (pixelColour == Color.FromArgb(255, 255, 255, 255))
